@@ -80,10 +80,10 @@ namespace CBase
             #region 第一种方法
             string tmp;
             try { 
-            // The MAC address of the first adapter that is up, in the order Windows lists them.
+            // The MAC address of the first adapter that is up, in the order Windows lists them; "" when none is.
             tmp = NetworkInterface.GetAllNetworkInterfaces()
             .Where(nic => nic.OperationalStatus == OperationalStatus.Up)
-            .Select(nic => nic.GetPhysicalAddress().ToString()).FirstOrDefault();
+            .Select(nic => nic.GetPhysicalAddress().ToString()).FirstOrDefault() ?? "";
             }
             #endregion
 
