@@ -57,7 +57,10 @@ namespace CBase.Tests
                 .First(nic => nic.OperationalStatus == OperationalStatus.Up).GetPhysicalAddress().ToString();
             Forget("UID_String");
 
-            Assert.Equal((mac + "CoSpaceF1CLR").Substring(0, 20), Func.GetUID());
+            string uid = Func.GetUID();
+
+            Assert.Equal((mac + "CoSpaceF1CLR").Substring(0, 20), uid);
+            Assert.Equal(uid, Func.GetUID());
         }
 
         [Fact]
@@ -75,7 +78,7 @@ namespace CBase.Tests
             Forget("UID_String");
             string uid = Func.GetUID();
 
-            Assert.Equal(20, uid.Length);
+            Assert.Matches("^[0-9a-f]{20}$", uid);
             Assert.Equal(uid, File.ReadAllText(files[0]));
             Assert.Equal(uid, File.ReadAllText(files[1]));
         }
