@@ -163,6 +163,7 @@ namespace CBase
             tmp.TopMost = true;
             tmp.BringToFront();
             tmp.ShowDialog();
+            tmp.Dispose();
         }
     }
 }
