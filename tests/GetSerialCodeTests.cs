@@ -45,7 +45,7 @@ namespace CBase.Tests
                 Assert.Equal("3", frm.iAT);
                 Assert.Equal("", frm.SerialNumber);
                 Assert.Equal("", frm.ActivationFile);
-                for (int i = 0; i < 50 && !File.Exists(log); i++)
+                for (int i = 0; i < 50 && !(File.Exists(log) && File.ReadAllText(log).EndsWith("\n")); i++)
                 {
                     Thread.Sleep(100);
                 }
