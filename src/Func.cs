@@ -118,29 +118,29 @@ namespace CBase
             #endregion
 
             #region 两种方法失败，第三种方法
-            string DFfile;
-            string DFfile2 = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\CSIDInfo.txt";
-            string DFfile3 = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "\\CSIDInfo.txt";
+            string FileID;
+            string IDFile1 = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\CSIDInfo.txt";
+            string IDFile2 = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "\\CSIDInfo.txt";
             try
             {
-                if (System.IO.File.Exists(DFfile2))
+                if (System.IO.File.Exists(IDFile1))
                 {
-                    DFfile = System.IO.File.ReadAllText(DFfile2);
+                    FileID = System.IO.File.ReadAllText(IDFile1);
                     // A file is only used if it holds exactly 20 characters. Otherwise the next
                     // file is tried, then a new value is made.
-                    if (DFfile.Length == 20)
+                    if (FileID.Length == 20)
                     {
-                        UID_String = DFfile;
-                        return DFfile;
+                        UID_String = FileID;
+                        return FileID;
                     }
                 }
-                if (System.IO.File.Exists(DFfile3))
+                if (System.IO.File.Exists(IDFile2))
                 {
-                    DFfile = System.IO.File.ReadAllText(DFfile3);
-                    if (DFfile.Length == 20)
+                    FileID = System.IO.File.ReadAllText(IDFile2);
+                    if (FileID.Length == 20)
                     {
-                        UID_String = DFfile;
-                        return DFfile;
+                        UID_String = FileID;
+                        return FileID;
                     }
                 }
             }
@@ -149,11 +149,11 @@ namespace CBase
             #region 三种方法全部读取失败，生成新的UID
             catch { }
             // Takes the first 20 of the GUID's 32 hex digits.
-            DFfile = Guid.NewGuid().ToString().Replace("-", "").Substring(0, 20);
-            System.IO.File.WriteAllText(DFfile2, DFfile);
-            System.IO.File.WriteAllText(DFfile3, DFfile);
-            UID_String = DFfile;
-            return DFfile;
+            FileID = Guid.NewGuid().ToString().Replace("-", "").Substring(0, 20);
+            System.IO.File.WriteAllText(IDFile1, FileID);
+            System.IO.File.WriteAllText(IDFile2, FileID);
+            UID_String = FileID;
+            return FileID;
             #endregion
         }
 
